@@ -52,6 +52,12 @@ namespace DotNetPluginCommon
         {
             HostRecords records = new HostRecords();
             records.ReadXml(fileName, XmlReadMode.IgnoreSchema);
+            // A column that a row leaves out takes its default.
+            foreach (DataTable table in records.Tables)
+                foreach (DataRow row in table.Rows)
+                    foreach (DataColumn column in table.Columns)
+                        if (row.IsNull(column) && column.DefaultValue != DBNull.Value)
+                            row[column] = column.DefaultValue;
             Current = records;
         }
 

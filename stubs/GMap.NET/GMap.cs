@@ -70,6 +70,7 @@ namespace GMap.NET.WindowsForms
         public GMapControl()
         {
             DoubleBuffered = true;
+            SetStyle(ControlStyles.Selectable, false);
             MapProvider = GMapProviders.GoogleMap;
             MaxZoom = 17;
             Overlays = new List<GMapOverlay>();
