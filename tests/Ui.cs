@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DotNetPluginCommon;
 using Xunit;
@@ -36,8 +37,9 @@ static class Ui
                 if (pending.Count == 0)
                     return;
                 var step = pending.Peek();
-                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Name == step.Form && f.Visible && !handled.Contains(f));
-                if (form == null)
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => (f.Name == step.Form || f.GetType().Name == step.Form) && f.Visible && !handled.Contains(f));
+                // A form is answered once it has been shown, after its Load has run.
+                if (form == null || !(bool)typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form))
                     return;
                 handled.Add(form);
                 pending.Dequeue();
@@ -60,9 +62,14 @@ static class Ui
         return (T)form.Controls.Find(name, true).Single();
     }
 
+    /// <summary>Clicks a button, first bringing forward the tab page that holds it.</summary>
     public static void Click(Form form, string button)
     {
-        Find<Button>(form, button).PerformClick();
+        Button target = Find<Button>(form, button);
+        for (Control c = target; c != null; c = c.Parent)
+            if (c is TabPage)
+                ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+        target.PerformClick();
     }
 
     /// <summary>Answers a TadbirMessageBox after checking its text.</summary>
@@ -72,6 +79,17 @@ static class Ui
         {
             Assert.Contains(contains, ((TadbirMessageBox)f).Message);
             Click(f, "btn" + answer);
+        });
+    }
+
+    /// <summary>Chooses files in the file dialog.</summary>
+    public static (string, Action<Form>) OpenFiles(params string[] files)
+    {
+        return ("DialogForm", f =>
+        {
+            ComboBox fileName = f.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.Top).First();
+            fileName.Text = string.Join(" ", files.Select(file => "\"" + System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file) + "\""));
+            f.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
         });
     }
 

@@ -481,6 +481,8 @@ namespace TalriVel
                             System.Threading.Thread.CurrentThread.CurrentCulture = temp;
                             if (TadbirAPI.VELROVIK_GetBLNoFromBLId(nBLId, sb))
                                 BLNo = sb.ToString();
+                            else
+                                BLNo = "";
                             System.Threading.Thread.CurrentThread.CurrentCulture = engCulture;
 
                             BLIdToBLNo.Add(nBLId, BLNo);
@@ -708,9 +710,11 @@ namespace TalriVel
                     dr[LOG_CLMN_MERCH] = MerchCode;
                     
                     int temp_int;
-                    // For each new merchandise code, this collects the kits that contain it and
-                    // the article ids that the row's bill of lading holds for the merchandise and
-                    // for each kit. A zero or negative id caches nothing and fails below.
+                    // For each new merchandise code, this collects the kits that contain it. Then,
+                    // for every row, the article ids that the row's bill of lading holds for the
+                    // merchandise and for each kit are looked up, as rows of one file may belong
+                    // to other bills of lading. A zero or negative id caches nothing and fails
+                    // below.
                     if (nMerchId > 0 && MerchToMerchId.TryGetValue(MerchCode, out temp_int) == false)
                     {
                         MerchToMerchId.Add(MerchCode, nMerchId);
@@ -730,6 +734,11 @@ namespace TalriVel
                         }
                         while (KitId != 0);
                         MerchIdToKitIds.Add(nMerchId, KitIds);
+                        System.Threading.Thread.CurrentThread.CurrentCulture = engCulture;
+                    }
+                    if (nMerchId > 0)
+                    {
+                        System.Threading.Thread.CurrentThread.CurrentCulture = temp;
                         int nArticleId;
                         if (BLIdMerchIdToArticleId.TryGetValue(new Point(nBLId, nMerchId), out nArticleId) == false)
                         {

@@ -77,11 +77,11 @@ namespace DotNetPluginCommon
                 foreach (DataRow row in rows)
                     lstItems.Items.Add(text(row));
                 Button btnOK = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+                int chosen = -1;
+                btnOK.Click += (sender, e) => chosen = lstItems.SelectedIndex;
                 form.Controls.AddRange(new Control[] { lstItems, btnOK });
                 form.AcceptButton = btnOK;
-                if (form.ShowDialog() != DialogResult.OK || lstItems.SelectedIndex == -1)
-                    return null;
-                return rows[lstItems.SelectedIndex];
+                return form.ShowDialog() == DialogResult.OK && chosen != -1 ? rows[chosen] : null;
             }
         }
     }
