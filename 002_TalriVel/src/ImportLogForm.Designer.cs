@@ -29,7 +29,6 @@ namespace TalriVel
             this.grdLog.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.grdLog.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.grdLog.Location = new System.Drawing.Point(12, 12);
             this.grdLog.Name = "grdLog";
             this.grdLog.ReadOnly = true;
@@ -58,6 +57,7 @@ namespace TalriVel
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "گزارش ورود فهرست بسته بندی";
+            this.Shown += new System.EventHandler(this.ImportLogForm_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.grdLog)).EndInit();
             this.ResumeLayout(false);
 

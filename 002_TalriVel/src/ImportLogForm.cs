@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Windows.Forms;
 
@@ -12,6 +13,11 @@ namespace TalriVel
         {
             InitializeComponent();
             grdLog.DataSource = dtLog;
+        }
+
+        private void ImportLogForm_Shown(object sender, EventArgs e)
+        {
+            grdLog.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
         }
     }
 }

@@ -22,9 +22,11 @@ namespace DotNetPluginCommon
             DialogResult[] results = buttons == MessageBoxButtons.YesNo ? new[] { DialogResult.Yes, DialogResult.No }
                 : buttons == MessageBoxButtons.OKCancel ? new[] { DialogResult.OK, DialogResult.Cancel } : new[] { DialogResult.OK };
             foreach (DialogResult result in results)
-                pnlButtons.Controls.Add(new Button { Name = "btn" + result, Text = result.ToString(), DialogResult = result });
+                pnlButtons.Controls.Add(new Button { Name = "btn" + result, Text = Captions[(int)result], DialogResult = result });
             AcceptButton = (Button)pnlButtons.Controls[0];
         }
+
+        static readonly string[] Captions = { "", "تأیید", "انصراف", "", "", "", "بله", "خیر" };
 
         /// <summary>The message shown, read by whoever answers the box.</summary>
         public string Message { get { return Controls["lblText"].Text; } }
