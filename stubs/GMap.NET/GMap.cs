@@ -173,6 +173,22 @@ namespace GMap.NET.WindowsForms
             base.OnMouseMove(e);
         }
 
+        /// <summary>
+        /// The map takes no focus, so that keys reach its form; the form's wheel turns over the
+        /// map zooms it.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            Form form = FindForm();
+            if (form != null)
+                form.MouseWheel += (sender, args) =>
+                {
+                    if (ClientRectangle.Contains(PointToClient(Cursor.Position)))
+                        OnMouseWheel(args);
+                };
+        }
+
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             Zoom += Math.Sign(e.Delta);
