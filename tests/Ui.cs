@@ -15,7 +15,7 @@ using Xunit;
 /// </summary>
 static class Ui
 {
-    public static string Data = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SampleData.xml");
+    public static readonly string Data = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SampleData.xml");
 
     public static void Run(Action job, params (string Form, Action<Form> Act)[] steps)
     {

@@ -65,6 +65,7 @@ namespace GMap.NET.WindowsForms
     public class GMapControl : UserControl
     {
         double _zoom;
+        PointLatLng _position;
         Point _dragStart;
 
         public GMapControl()
@@ -101,8 +102,6 @@ namespace GMap.NET.WindowsForms
             get { return _zoom; }
             set { _zoom = Math.Max(MinZoom, Math.Min(MaxZoom, value)); Invalidate(); }
         }
-
-        PointLatLng _position;
 
         public PointLatLng Position
         {
