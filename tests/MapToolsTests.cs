@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -23,20 +22,10 @@ public class MapToolsTests
         _plugin = new Map();
     }
 
-    static string RunHost(params string[] args)
-    {
-        StringWriter output = new StringWriter();
-        TextWriter console = Console.Out;
-        Console.SetOut(output);
-        try { Assert.Equal(0, PluginHost.Program.Main(args)); }
-        finally { Console.SetOut(console); }
-        return output.ToString();
-    }
-
     [Fact]
     public void HostLoadsPluginReadsIdentityAndAsksNoPermissions()
     {
-        string output = RunHost(Ui.Data, typeof(Map).Assembly.Location, "perms", "0");
+        string output = Ui.RunHost(Ui.Data, typeof(Map).Assembly.Location, "perms", "0");
         Assert.Contains("name: نقشه های جغرافیایی", output);
         Assert.Contains("guid: {630a545e-4d12-4dbc-8e14-1bbb25c5ea37}", output);
         Assert.Contains("api version: 7.6.9.0", output);

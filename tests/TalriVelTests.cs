@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -67,15 +66,11 @@ public class TalriVelTests
     [Fact]
     public void HostLoadsPluginReadsIdentityAndPermissions()
     {
-        StringWriter output = new StringWriter();
-        TextWriter console = Console.Out;
-        Console.SetOut(output);
-        try { Assert.Equal(0, PluginHost.Program.Main(new[] { Ui.Data, typeof(Importer).Assembly.Location, "perms", "0", "perms", "1" })); }
-        finally { Console.SetOut(console); }
-        Assert.Contains("guid: {a8d1f09d-dcb7-4a4c-84cb-2ddab48008db}", output.ToString());
-        Assert.Contains("api version: 7.6.61.0", output.ToString());
+        string output = Ui.RunHost(Ui.Data, typeof(Importer).Assembly.Location, "perms", "0", "perms", "1");
+        Assert.Contains("guid: {a8d1f09d-dcb7-4a4c-84cb-2ddab48008db}", output);
+        Assert.Contains("api version: 7.6.61.0", output);
         Assert.Contains("perms 0 [0]: True VELROVIK VELROVIK_Container Create, Edit\n"
-            + "perms 0 [1]: True VELROVIK VELROVIK_BillOfLadingDetail LoadFromOtherProvider\nperms 0 [2]: False\nperms 1 [0]: False", output.ToString().Replace("\r", ""));
+            + "perms 0 [1]: True VELROVIK VELROVIK_BillOfLadingDetail LoadFromOtherProvider\nperms 0 [2]: False\nperms 1 [0]: False", output);
     }
 
     [Fact]

@@ -57,6 +57,17 @@ static class Ui
         Assert.Empty(pending.Select(s => s.Form));
     }
 
+    /// <summary>Runs the example host in this process and returns what it printed.</summary>
+    public static string RunHost(params string[] args)
+    {
+        System.IO.StringWriter output = new System.IO.StringWriter();
+        System.IO.TextWriter console = Console.Out;
+        Console.SetOut(output);
+        try { Assert.Equal(0, PluginHost.Program.Main(args)); }
+        finally { Console.SetOut(console); }
+        return output.ToString().Replace("\r", "");
+    }
+
     public static T Find<T>(Form form, string name) where T : Control
     {
         return (T)form.Controls.Find(name, true).Single();

@@ -277,10 +277,10 @@ namespace DotNetPluginCommon
             return IdOf(Rows("BLArticle").FirstOrDefault(r => (int)r["BillOfLadingId"] == billOfLadingId && (int)r["MerchId"] == merchOrKitId));
         }
 
-        static bool IsCNArticleOf(DataRow r, int containerId, int boxId, int billOfLadingId, int merchId, int kitId)
+        static DataRow FindCNArticle(int containerId, int boxId, int billOfLadingId, int merchId, int kitId)
         {
-            return (int)r["ContainerId"] == containerId && (int)r["BoxId"] == boxId && (int)r["BillOfLadingId"] == billOfLadingId
-                && (int)r["MerchId"] == merchId && (int)r["KitId"] == kitId;
+            return Rows("CNArticle").FirstOrDefault(r => (int)r["ContainerId"] == containerId && (int)r["BoxId"] == boxId
+                && (int)r["BillOfLadingId"] == billOfLadingId && (int)r["MerchId"] == merchId && (int)r["KitId"] == kitId);
         }
 
         static DataRow FindCNArticle(int containerId, int cnArticleId)
@@ -291,7 +291,7 @@ namespace DotNetPluginCommon
 
         public static int VELROVIK_GetCNArticleIdFromBLMerchKit(int containerId, int boxId, int billOfLadingId, int merchId, int kitId)
         {
-            return IdOf(Rows("CNArticle").FirstOrDefault(r => IsCNArticleOf(r, containerId, boxId, billOfLadingId, merchId, kitId)));
+            return IdOf(FindCNArticle(containerId, boxId, billOfLadingId, merchId, kitId));
         }
 
         /// <summary>
@@ -319,7 +319,7 @@ namespace DotNetPluginCommon
 
         public static bool VELROVIK_SetCNArticleAmount(int containerId, int boxId, int billOfLadingId, int merchId, int kitId, decimal amount)
         {
-            DataRow row = Rows("CNArticle").FirstOrDefault(r => IsCNArticleOf(r, containerId, boxId, billOfLadingId, merchId, kitId));
+            DataRow row = FindCNArticle(containerId, boxId, billOfLadingId, merchId, kitId);
             if (row == null)
                 return false;
             row["Amount"] = amount;
