@@ -202,7 +202,12 @@ public class MapToolsTests
     {
         MethodInfo find = typeof(Map).GetMethod("FindContextDouble", BindingFlags.NonPublic | BindingFlags.Instance);
         Func<string, double> latitude = text => (double)find.Invoke(_plugin, new object[] { "Latitude", text });
-        Assert.Equal(new[] { 35.7, -1, -1, 0 }, new[] { "[Zoom=3][Latitude=35.7]", "[Longitude=1]", "[Latitude=35.7", "[Latitude=abc]" }.Select(latitude));
+        // The tags carry dotted decimals whatever the culture, also where the separator is a comma.
+        foreach (string culture in new[] { "en-US", "fr-FR" })
+        {
+            Ui.InCulture(culture, () =>
+                Assert.Equal(new[] { 35.7, -1, -1, 0 }, new[] { "[Zoom=3][Latitude=35.7]", "[Longitude=1]", "[Latitude=35.7", "[Latitude=abc]" }.Select(latitude)));
+        }
     }
 
     [Fact]
@@ -214,6 +219,7 @@ public class MapToolsTests
         stations.Rows.Add(7, 3, "c", "35.7", "51.7");
         MethodInfo getPoints = typeof(Map).GetMethod("GetPathPoints", BindingFlags.NonPublic | BindingFlags.Static);
         Assert.Equal(new[] { 35.5f, 35.7f }, ((PointF[])getPoints.Invoke(null, new object[] { 7 })).Select(p => p.X));
+        Ui.InCulture("fr-FR", () => Assert.Equal(new[] { 35.5f, 35.7f }, ((PointF[])getPoints.Invoke(null, new object[] { 7 })).Select(p => p.X)));
         // The host fills a 1024-character buffer, so a long path ends in an unclosed pair.
         for (int i = 0; i < 60; i++)
             stations.Rows.Add(8, i, "s", "12.34567", "45.67891");

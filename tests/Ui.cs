@@ -68,6 +68,15 @@ static class Ui
         return output.ToString().Replace("\r", "");
     }
 
+    /// <summary>Runs a check with the thread's culture set to the one named.</summary>
+    public static void InCulture(string name, Action check)
+    {
+        System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(name);
+        try { check(); }
+        finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+    }
+
     public static T Find<T>(Form form, string name) where T : Control
     {
         return (T)form.Controls.Find(name, true).Single();

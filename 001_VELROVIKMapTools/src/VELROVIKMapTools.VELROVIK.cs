@@ -132,7 +132,7 @@ namespace VELROVIKMapTools
 						if (GeoPathPoints.Length == 0)
 							continue;
 						GeoPathSet.Add(new GeoPathInfo(GeoPathPoints, curStationOrder,
-							PreDefinesColors.Colors[rnd.Next(PreDefinesColors.Colors.Length - 1)]));
+							PreDefinesColors.Colors[rnd.Next(PreDefinesColors.Colors.Length)]));
 					}
 					// Reached when every item was skipped, which is separate from the case of
 					// having no items at all.
@@ -176,7 +176,7 @@ namespace VELROVIKMapTools
 						if (GeoPathPoints.Length == 0)
 							continue;
 						GeoPathSet.Add(new GeoPathInfo(GeoPathPoints, curStationOrder,
-							PreDefinesColors.Colors[rnd.Next(PreDefinesColors.Colors.Length - 1)]));
+							PreDefinesColors.Colors[rnd.Next(PreDefinesColors.Colors.Length)]));
 					}
 					if (GeoPathSet.Count == 0)
 					{

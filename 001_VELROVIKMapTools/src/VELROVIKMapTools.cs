@@ -3,6 +3,7 @@ namespace VELROVIKMapTools
 	using System;
 	using System.Collections.Generic;
 	using System.Drawing;
+	using System.Globalization;
 	using System.Text;
 
 	public partial class VELROVIKMapTools : DotNetPluginCommon.ITadbirPluginInterface
@@ -36,8 +37,9 @@ namespace VELROVIKMapTools
 		public static VELROVIKMapTools PluginInstance { get; private set; }
 
 		/// <summary>
-		/// Reads the number in a "[Name=value]" tag, e.g. "[Latitude=35.7]" gives 35.7. Returns -1
-		/// when the tag is absent or unclosed, and 0 when the text does not parse.
+		/// Reads the number in a "[Name=value]" tag, e.g. "[Latitude=35.7]" gives 35.7, with a dot
+		/// as the decimal separator whatever the culture. Returns -1 when the tag is absent or
+		/// unclosed, and 0 when the text does not parse.
 		/// </summary>
 		private Double FindContextDouble(String strContextName, String strParameter)
 		{
@@ -46,18 +48,18 @@ namespace VELROVIKMapTools
 			if (nIndex == -1)
 				return -1;
 			nIndex += strContext.Length;
-			Int32 nEndIndex = strParameter.IndexOf(']', nIndex + 1);
+			Int32 nEndIndex = strParameter.IndexOf(']', nIndex);
 			if (nEndIndex == -1)
 				return -1;
 			Double dblVal;
-			if (Double.TryParse(strParameter.Substring(nIndex, nEndIndex - nIndex), out dblVal))
+			if (Double.TryParse(strParameter.Substring(nIndex, nEndIndex - nIndex), NumberStyles.Float, CultureInfo.InvariantCulture, out dblVal))
 				return dblVal;
 			return 0.0;
 		}
 
 		/// <summary>
-		/// Turns "(a,b)" pairs into points, with a as X and b as Y. Pairs that fail to parse are
-		/// skipped, and an unclosed pair ends parsing.
+		/// Turns "(a,b)" pairs into points, with a as X and b as Y, read with a dot as the decimal
+		/// separator. Pairs that fail to parse are skipped, and an unclosed pair ends parsing.
 		/// </summary>
 		private static PointF[] GetPathPoints(int PathId)
 		{
@@ -79,8 +81,8 @@ namespace VELROVIKMapTools
 				Double dblValue2;
 				String strValue1 = PathInfoString.Substring(nStartPos + 1, nSepPos - nStartPos - 1);
 				String strValue2 = PathInfoString.Substring(nSepPos + 1, nEndPos - nSepPos - 1);
-				if (Double.TryParse(strValue1, out dblValue1) &&
-					Double.TryParse(strValue2, out dblValue2))
+				if (Double.TryParse(strValue1, NumberStyles.Float, CultureInfo.InvariantCulture, out dblValue1) &&
+					Double.TryParse(strValue2, NumberStyles.Float, CultureInfo.InvariantCulture, out dblValue2))
 				{
 					GeoPathList.Add(new PointF((float)dblValue1, (float)dblValue2));
 				}
