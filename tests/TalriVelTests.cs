@@ -11,7 +11,7 @@ using Importer = TalriVel.TalriVel;
 
 public class TalriVelTests
 {
-    const string Sample = "SamplePackingList.xlsx", Errors = "Data/ErrorRows.xlsx";
+    const string Sample = "SamplePackingList.xlsx", Errors = "Data/ErrorRows.xlsx", Wide = "Data/WideSheet.xlsx";
     readonly Importer _plugin;
 
     public TalriVelTests()
@@ -88,7 +88,10 @@ public class TalriVelTests
     {
         TalriVelSettings.LoadItemNoFromContext = false;
         int serials = Table("Serial").Rows.Count;
+        // TGHU7654321, first met on a row of BL-1001, is linked to BL-1002 by that bill's rows.
+        Table("ContainerBL").Rows.Remove(Table("ContainerBL").Rows.Cast<DataRow>().Single(r => (int)r["ContainerId"] == 2 && (int)r["BillOfLadingId"] == 2));
         DataTable log = Import("[BillOfLading=1]", Sample, Ui.Message("بارنامۀ بعضی از سطور", DialogResult.Yes));
+        Assert.True(TadbirAPI.VELROVIK_IsContainerAssociated(2, 2));
         Assert.Equal(Enumerable.Range(3, 9), log.Rows.Cast<DataRow>().Select(r => (int)r[Importer.LOG_CLMN_ROW]));
         string[] results = Results(log);
         Assert.All(results.Take(7), r => Assert.Equal("ok", r));
@@ -199,6 +202,37 @@ public class TalriVelTests
         Assert.Equal("D", TalriVelSettings.SerialNoColumn);
         Assert.Equal(new[] { "ok", "ok" }, Results(Import("", Sample)));
         Assert.True(TadbirAPI.VELROVIK_IsSerialInUse("ST-0101", 2, 4));
+    }
+
+    [Fact]
+    public void ConfigurationRestoresTheCultureWhenAWorkbookFailsAndFitsSheetsAndColumnsToTheFile()
+    {
+        string copy = System.IO.Path.GetTempFileName();
+        System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Sample), copy, true);
+        Ui.Run(() => _plugin.ExecuteConfig(0), ("ConfigureForm", f =>
+        {
+            // An input sheet past the file's one sheet shows that sheet, and all its 28 columns can be mapped.
+            Ui.Find<NumericUpDown>(f, "numInputSheet").Value = 3;
+            Ui.Click(f, "btnLoadSample");
+            Assert.Equal(0, Ui.Find<ComboBox>(f, "cmbSampleSheet").SelectedIndex);
+            Ui.Click(f, "btnMapFields");
+            MethodInfo loadFile = typeof(ConfigureForm).GetMethod("LoadFile", BindingFlags.NonPublic | BindingFlags.Instance);
+            Ui.InCulture("fr-FR", () =>
+            {
+                // A file that is no workbook, then a sample removed before another of its sheets is shown.
+                Assert.ThrowsAny<Exception>(() => loadFile.Invoke(f, new object[] { Ui.Data }));
+                Assert.Equal("fr-FR", System.Globalization.CultureInfo.CurrentCulture.Name);
+                loadFile.Invoke(f, new object[] { copy });
+                System.IO.File.Delete(copy);
+                Assert.ThrowsAny<Exception>(() => Ui.Find<NumericUpDown>(f, "numSampleSheet").Value = 1);
+                Assert.Equal("fr-FR", System.Globalization.CultureInfo.CurrentCulture.Name);
+            });
+            f.Close();
+        }), Ui.OpenFiles(Wide), ("MapToExcelForm", f =>
+        {
+            Assert.Equal("AB", Ui.Find<ComboBox>(f, "cmbSerialColumn").Items.Cast<string>().Last());
+            f.Close();
+        }));
     }
 
     [Fact]

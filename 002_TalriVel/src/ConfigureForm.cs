@@ -283,8 +283,8 @@ namespace TalriVel
 
                 // Setting SelectedIndex raises cmbSampleSheet_SelectedIndexChanged, which loads
                 // that sheet into the grid. The input sheet number is 1-based, the combo index
-                // zero-based.
-                cmbSampleSheet.SelectedIndex = (int)numInputSheet.Value - 1;
+                // zero-based. An input sheet past the file's last sheet shows the last one.
+                cmbSampleSheet.SelectedIndex = Math.Min((int)numInputSheet.Value, cmbSampleSheet.Items.Count) - 1;
             }
             catch (FileNotFoundException ex)
             {
@@ -312,36 +312,47 @@ namespace TalriVel
 
             excelApp.Visible = false;
             excelApp.UserControl = true;
-            Excel.Workbook xlWorkBook = excelApp.Application.Workbooks.Open(FilePath, missingValue, true, missingValue, missingValue,
-                                                                            missingValue, missingValue, missingValue,
-                                                                            missingValue, true, missingValue, missingValue,
-                                                                            missingValue, missingValue, missingValue);
-
-            cmbSampleSheet.Items.Clear();
-            Thread.CurrentThread.CurrentCulture = instCulture;
-            if (xlWorkBook.Worksheets.Count > 0)
+            Excel.Workbook xlWorkBook = null;
+            // The cleanup runs even when opening or reading the workbook throws, so the hidden
+            // Excel instance is still quit and the thread's culture restored.
+            try
             {
-                for (int i = 0; i < xlWorkBook.Worksheets.Count; i++)
-                {
-                    // The Worksheets collection is 1-based, so the zero-based loop index is
-                    // shifted by one.
-                    Excel.Worksheet wSheet = (Excel.Worksheet)xlWorkBook.Worksheets[i + 1];
-                    cmbSampleSheet.Items.Add(wSheet.Name);
-                    // Each sheet's COM reference is released as soon as its name is read.
-                    // Otherwise a live reference can keep the hidden Excel process running after
-                    // Quit.
-                    Marshal.ReleaseComObject(wSheet);
-                }
-                numSampleSheet.Maximum = xlWorkBook.Worksheets.Count;
-            }
-            Marshal.ReleaseComObject(xlWorkBook);
+                xlWorkBook = excelApp.Application.Workbooks.Open(FilePath, missingValue, true, missingValue, missingValue,
+                                                                 missingValue, missingValue, missingValue,
+                                                                 missingValue, true, missingValue, missingValue,
+                                                                 missingValue, missingValue, missingValue);
 
-            excelApp.Quit();
-            Marshal.ReleaseComObject(excelApp);
-            excelApp = null;
-            // Quit plus ReleaseComObject plus a forced collection lets the hidden Excel instance
-            // exit before this method returns.
-            GC.Collect();
+                cmbSampleSheet.Items.Clear();
+                Thread.CurrentThread.CurrentCulture = instCulture;
+                if (xlWorkBook.Worksheets.Count > 0)
+                {
+                    for (int i = 0; i < xlWorkBook.Worksheets.Count; i++)
+                    {
+                        // The Worksheets collection is 1-based, so the zero-based loop index is
+                        // shifted by one.
+                        Excel.Worksheet wSheet = (Excel.Worksheet)xlWorkBook.Worksheets[i + 1];
+                        cmbSampleSheet.Items.Add(wSheet.Name);
+                        // Each sheet's COM reference is released as soon as its name is read.
+                        // Otherwise a live reference can keep the hidden Excel process running after
+                        // Quit.
+                        Marshal.ReleaseComObject(wSheet);
+                    }
+                    numSampleSheet.Maximum = xlWorkBook.Worksheets.Count;
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = instCulture;
+                if (xlWorkBook != null)
+                    Marshal.ReleaseComObject(xlWorkBook);
+
+                excelApp.Quit();
+                Marshal.ReleaseComObject(excelApp);
+                excelApp = null;
+                // Quit plus ReleaseComObject plus a forced collection lets the hidden Excel instance
+                // exit before this method returns.
+                GC.Collect();
+            }
         }
 
         private void LoadIntoGrid(string FilePath, int SheetNumber, int limit = -1)
@@ -358,76 +369,88 @@ namespace TalriVel
 
             excelApp.Visible = false;
             excelApp.UserControl = true;
-            Excel.Workbook xlWorkBook = excelApp.Application.Workbooks.Open(FilePath, missingValue, true, missingValue, missingValue,
-                                                                            missingValue, missingValue, missingValue,
-                                                                            missingValue, true, missingValue, missingValue,
-                                                                            missingValue, missingValue, missingValue);
-            if (SheetNumber <= xlWorkBook.Worksheets.Count)
+            Excel.Workbook xlWorkBook = null;
+            // As in LoadSheetNames, the cleanup runs even when opening or reading the
+            // workbook throws.
+            try
             {
-                Excel.Worksheet wSheet = (Excel.Worksheet)xlWorkBook.Worksheets[SheetNumber];
-                int rows = wSheet.UsedRange.Cells.Rows.Count;
-                // A limit of -1 means every used row is shown. Otherwise the row count is capped,
-                // e.g. 500 used rows with a limit of 100 gives 100 rows.
-                if (limit != -1)
+                xlWorkBook = excelApp.Application.Workbooks.Open(FilePath, missingValue, true, missingValue, missingValue,
+                                                                 missingValue, missingValue, missingValue,
+                                                                 missingValue, true, missingValue, missingValue,
+                                                                 missingValue, missingValue, missingValue);
+                if (SheetNumber <= xlWorkBook.Worksheets.Count)
                 {
-                    rows = Math.Min(rows, limit);
-                }
-                int cols = wSheet.UsedRange.Cells.Columns.Count;
+                    Excel.Worksheet wSheet = (Excel.Worksheet)xlWorkBook.Worksheets[SheetNumber];
+                    // The grid starts at A1, so it reaches the used range's last row and column
+                    // even when the used range starts below row 1 or right of column A.
+                    int rows = wSheet.UsedRange.Row + wSheet.UsedRange.Cells.Rows.Count - 1;
+                    // A limit of -1 means every used row is shown. Otherwise the row count is capped,
+                    // e.g. 500 used rows with a limit of 100 gives 100 rows.
+                    if (limit != -1)
+                    {
+                        rows = Math.Min(rows, limit);
+                    }
+                    int cols = wSheet.UsedRange.Column + wSheet.UsedRange.Cells.Columns.Count - 1;
 
-                DataTable tbl = new DataTable();
-                for (int c = 0; c < cols; c++)
-                {
-                    string hdr = TalriVel.ColumnIndexToColumnHeader(c);
-                    tbl.Columns.Add(hdr, typeof(string));
-                }
-
-                for (int r = 0; r < rows; r++)
-                {
-                    tbl.Rows.Add(tbl.NewRow());
-                }
-
-                for (int r = 0; r < rows; r++)
-                {
+                    DataTable tbl = new DataTable();
                     for (int c = 0; c < cols; c++)
                     {
                         string hdr = TalriVel.ColumnIndexToColumnHeader(c);
-                        // Excel addresses are 1-based, so grid row r is read from sheet row r + 1.
-                        int rc = r + 1;
-                        Excel.Range range = wSheet.Cells.get_Range(hdr + rc, hdr + rc);
-                        // A numeric cell whose number format contains a day, month or year letter
-                        // is treated as an OLE Automation date and shown as MM/dd/yyyy. For
-                        // example, a cell with format "d-mmm" is shown as a date. A cell with
-                        // format "0.00" keeps its number text.
-                        if ((range.Value2 != null) && range.Value2.GetType() == typeof(double) && range.NumberFormat != null && range.NumberFormat.ToString().IndexOfAny("mMyYdD".ToCharArray()) != -1)
-                        {
-                            tbl.Rows[r][c] = DateTime.FromOADate(range.Value2).ToString("MM/dd/yyyy");
-                        }
-                        else
-                        {
-                            tbl.Rows[r][c] = range.Value2 == null ? "" : range.Value2.ToString();
-                        }
+                        tbl.Columns.Add(hdr, typeof(string));
+                    }
 
-                        Marshal.ReleaseComObject(range);
+                    for (int r = 0; r < rows; r++)
+                    {
+                        tbl.Rows.Add(tbl.NewRow());
+                    }
+
+                    for (int r = 0; r < rows; r++)
+                    {
+                        for (int c = 0; c < cols; c++)
+                        {
+                            string hdr = TalriVel.ColumnIndexToColumnHeader(c);
+                            // Excel addresses are 1-based, so grid row r is read from sheet row r + 1.
+                            int rc = r + 1;
+                            Excel.Range range = wSheet.Cells.get_Range(hdr + rc, hdr + rc);
+                            // A numeric cell whose number format contains a day, month or year letter
+                            // is treated as an OLE Automation date and shown as MM/dd/yyyy. For
+                            // example, a cell with format "d-mmm" is shown as a date. A cell with
+                            // format "0.00" keeps its number text.
+                            if ((range.Value2 != null) && range.Value2.GetType() == typeof(double) && range.NumberFormat != null && range.NumberFormat.ToString().IndexOfAny("mMyYdD".ToCharArray()) != -1)
+                            {
+                                tbl.Rows[r][c] = DateTime.FromOADate(range.Value2).ToString("MM/dd/yyyy");
+                            }
+                            else
+                            {
+                                tbl.Rows[r][c] = range.Value2 == null ? "" : range.Value2.ToString();
+                            }
+
+                            Marshal.ReleaseComObject(range);
+                        }
+                    }
+                    Marshal.ReleaseComObject(wSheet);
+
+                    grdExcel.DataSource = tbl;
+                    for (int col = 0; col < cols; col++)
+                    {
+                        // Sorting is turned off so grid row order always matches sheet row order.
+                        grdExcel.Columns[col].SortMode = DataGridViewColumnSortMode.NotSortable;
                     }
                 }
-                Marshal.ReleaseComObject(wSheet);
-
-                grdExcel.DataSource = tbl;
-                for (int col = 0; col < cols; col++)
-                {
-                    // Sorting is turned off so grid row order always matches sheet row order.
-                    grdExcel.Columns[col].SortMode = DataGridViewColumnSortMode.NotSortable;
-                }
             }
-            // The culture is restored only after all cell reads, so Value2 and NumberFormat are
-            // read under en-US.
-            Thread.CurrentThread.CurrentCulture = instCulture;
-            Marshal.ReleaseComObject(xlWorkBook);
+            finally
+            {
+                // The culture is restored only after all cell reads, so Value2 and NumberFormat are
+                // read under en-US.
+                Thread.CurrentThread.CurrentCulture = instCulture;
+                if (xlWorkBook != null)
+                    Marshal.ReleaseComObject(xlWorkBook);
 
-            excelApp.Quit();
-            Marshal.ReleaseComObject(excelApp);
-            excelApp = null;
-            GC.Collect();
+                excelApp.Quit();
+                Marshal.ReleaseComObject(excelApp);
+                excelApp = null;
+                GC.Collect();
+            }
 
             // The column combo boxes are refilled from the grid's headers only after a sheet has
             // been loaded.
@@ -604,9 +627,9 @@ namespace TalriVel
 
         private void btnMapFields_Click(object sender, EventArgs e)
         {
-            // The column count passed on comes from the first letter of the last grid header: a
-            // last header "C" gives 'C' - 'A' + 1 = 3. An empty grid passes 0.
-            using (MapToExcelForm frm = new MapToExcelForm(grdExcel.ColumnCount > 0 ? (grdExcel.Columns[grdExcel.ColumnCount - 1].HeaderText[0] - 'A' + 1) : 0))
+            // The grid has one column for each sheet column from A, so its column count is passed
+            // on: a last header "AB" gives 28. An empty grid passes 0.
+            using (MapToExcelForm frm = new MapToExcelForm(grdExcel.ColumnCount))
             {
                 if (frm.ShowDialog(this) == DialogResult.OK)
                 {
@@ -633,6 +656,7 @@ namespace TalriVel
         private void rdContainerExcel_CheckedChanged(object sender, EventArgs e)
         {
             EnableContainerRelatedItems();
+            EnableAutoCreateRelatedItems();
         }
 
         private void rdDescExcel_CheckedChanged(object sender, EventArgs e)

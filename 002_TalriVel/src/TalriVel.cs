@@ -342,8 +342,20 @@ namespace TalriVel
             }
             excelApp.Visible = false;
             excelApp.UserControl = true;
-            // The third argument opens the workbook read-only.
-            Microsoft.Office.Interop.Excel.Workbook wkbook = excelApp.Application.Workbooks.Open(FileName, misValue, true, misValue, misValue, misValue, misValue, misValue, misValue, true, misValue, misValue, misValue, misValue, misValue);
+            // The third argument opens the workbook read-only. A file that cannot be opened still
+            // quits Excel and restores the user's culture before the error goes on.
+            Microsoft.Office.Interop.Excel.Workbook wkbook;
+            try
+            {
+                wkbook = excelApp.Application.Workbooks.Open(FileName, misValue, true, misValue, misValue, misValue, misValue, misValue, misValue, true, misValue, misValue, misValue, misValue, misValue);
+            }
+            catch
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = temp;
+                excelApp.Quit();
+                Marshal.ReleaseComObject(excelApp);
+                throw;
+            }
 
             // The setting is 0-based and Excel worksheets are 1-based. For example, SheetIndex 0
             // reads worksheet 1.
@@ -352,7 +364,9 @@ namespace TalriVel
             {
                 Microsoft.Office.Interop.Excel.Worksheet xlSheet = ((Microsoft.Office.Interop.Excel.Worksheet)wkbook.Worksheets[xlSheetNo]);
 
-                int row_count = xlSheet.UsedRange.Cells.Rows.Count;
+                // row_count is the used range's last row, which is past its row count when the
+                // used range starts below row 1.
+                int row_count = xlSheet.UsedRange.Row + xlSheet.UsedRange.Cells.Rows.Count - 1;
                 int col_count = xlSheet.UsedRange.Cells.Columns.Count;
 
                 bool AutoCreateEntities = TalriVelSettings.AutoCreateEntities;
@@ -598,6 +612,17 @@ namespace TalriVel
                             ContIdToBoxIds.Add(nContainerId, boxIds);
                             System.Threading.Thread.CurrentThread.CurrentCulture = engCulture;
                         }
+                    }
+                    else
+                    {
+                        // A cached container was linked to the bill of lading of an earlier row, so
+                        // the link to this row's bill of lading is checked, and made, as above.
+                        System.Threading.Thread.CurrentThread.CurrentCulture = temp;
+                        if (!(TadbirAPI.VELROVIK_IsContainerAssociated(nContainerId, nBLId) || TadbirAPI.VELROVIK_AssociateContainer(nContainerId, nBLId)))
+                        {
+                            nBLId = 0;
+                        }
+                        System.Threading.Thread.CurrentThread.CurrentCulture = engCulture;
                     }
 
                     // On a cache hit nContainerId is already non-zero, so this only triggers for a

@@ -64,6 +64,8 @@ namespace Microsoft.Office.Interop.Excel
         Range get_Range(object Cell1, object Cell2);
         dynamic Value2 { get; }
         dynamic NumberFormat { get; }
+        int Row { get; }
+        int Column { get; }
     }
 
     /// <summary>An empty COM class, so that a new ApplicationClass is a COM object too.</summary>
@@ -220,6 +222,8 @@ namespace Microsoft.Office.Interop.Excel
 
         public dynamic Value2 { get { return _sheet.Value(_row1, _column1); } }
         public dynamic NumberFormat { get { return _sheet.Format(_row1, _column1); } }
+        public int Row { get { return _row1; } }
+        public int Column { get { return _column1; } }
 
         /// <summary>Takes two cell addresses such as "B7"; anything else is refused, as Excel does.</summary>
         public Range get_Range(object Cell1, object Cell2)
